@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class eOpenOfferWall : MonoBehaviour {
+    private void OnClick() {
+        cShop.ShowFreeShopUI();
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ePayTableDlgOk : MonoBehaviour
+{
+	void OnClick()
+	{
+		// Starts the pay table slide-out.
+		cSlot.HidePayTableDlg();
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class eShopDlgClosed : MonoBehaviour {
+    public void OnClick() {
+        cHudDialogs.ClosePurchaseDialog();
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class eShopSceneHelper : MonoBehaviour {
+    private void Awake() {
+        cShop.OnOpen(gameObject);
+    }
+}

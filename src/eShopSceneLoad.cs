@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class eShopSceneLoad : MonoBehaviour {
+    private void Awake() {
+        cShop.OnOpen(gameObject);
+    }
+}

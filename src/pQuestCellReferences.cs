@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// One quest cell: cost label, one sprite per reward kind, and up to eight star arrays.
+/// </summary>
+public class pQuestCellReferences : MonoBehaviour {
+	public UILabel costLabel;
+	public UISprite prizeImage;
+	public UISprite chipImage;
+	public UISprite greenTick;
+	public UISprite goldBarImage;
+	public UISprite coinImage;
+	public UISprite buckImage;
+	public UISprite Diamondimage;
+	public UISprite SpecialImage;
+	public UISprite CompeltedImage;
+	public GameObject[] StarObjects;
+	public UISprite[] star1;
+	public UISprite[] star2;
+	public UISprite[] star3;
+	public UISprite[] star4;
+	public UISprite[] star5;
+	public UISprite[] star6;
+	public UISprite[] star7;
+	public UISprite[] star8;
+}
