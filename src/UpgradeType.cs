@@ -1,0 +1,4 @@
+/// <summary>
+/// The coin lab's tabs.
+/// </summary>
+public enum UpgradeType { coin, karma, special }
