@@ -21,12 +21,13 @@ public static class ShopScene
         refs.lblPotion = B.Label("potions", refs.countsGroup);
         refs.lblGoldBars = B.Label("goldbars", refs.countsGroup);
 
-        // The scrolling list: a titled section for each kind, in the order of ShopCameraSnapTabs.
+        // A titled section for each kind, in the order of ShopCameraSnapTabs; "list" is the view dragged
+        // over them, which a tab snaps onto its title.
         refs.scrollUI = B.Obj("scroll_ui", go);
         refs.scrollDetector = B.Obj("scroll_detector", refs.scrollUI);
         refs.bottomRightBound = B.Obj("bottom_right_bound", refs.scrollUI);
         refs.dragComp = B.Add<UIDraggablePanel>("list", refs.scrollUI);
-        var list = refs.dragComp.gameObject;
+        var list = refs.scrollUI;
         refs.tabTitles = new GameObject[5];
         refs.coinsTabs = Cells(refs, list, 0, "coins", new[] { 0.99f, 4.99f, 9.99f, 19.99f, 49.99f }, new[] { 50, 300, 650, 1500, 4000 });
         refs.bucksTabs = Cells(refs, list, 1, "bucks", new[] { 4.99f, 19.99f, 99.99f }, new[] { 30, 150, 1000 });
