@@ -19,7 +19,7 @@ public static class cSlot {
 			"Seven", "Bar", "Cherry", "Diamond", "GoldBar", "Bar", "Cherry", "Seven", "GoldBar", "Bar"}
 	};
 
-	// The reel sprites the reels stop on; their tags name the symbols.
+	// The reel sprites the reels stop on; the sprite names they show are the symbols paid.
 	public static GameObject prizeSlot1;
 	public static GameObject prizeSlot2;
 	public static GameObject prizeSlot3;
@@ -140,22 +140,26 @@ public static class cSlot {
 	}
 
 	/// <summary>
-	/// Called by the third reel once it has stopped: pays three equal symbols, three Diamonds in bucks too.
+	/// Called by the third reel once it has stopped: pays three equal shown symbols, three Diamonds in bucks too.
 	/// </summary>
 	public static void GiveSpinReward()
 	{
 		isSpinning = false;
 		cMasterPrefs prefs = cMasterPrefs.Instance;
 
-		if(prizeSlot1.tag == prizeSlot2.tag && prizeSlot2.tag == prizeSlot3.tag)
+		string symbol1 = prizeSlot1.GetComponent<UISprite>().spriteName;
+		string symbol2 = prizeSlot2.GetComponent<UISprite>().spriteName;
+		string symbol3 = prizeSlot3.GetComponent<UISprite>().spriteName;
+
+		if(symbol1 == symbol2 && symbol2 == symbol3)
 		{
-			int win = multipliers[prizeSlot1.tag] * goldBet;
+			int win = multipliers[symbol1] * goldBet;
 			prefs.GoldBars += win;
 			refs.winLbl.text = win.ToString();
 			NGUITools.SetActive(refs.winAnimation, true);
 			cAudio.PlaySound(cAudio.Sound.slotWinHigh);
 
-			if(prizeSlot1.tag == "Diamond")
+			if(symbol1 == "Diamond")
 			{
 				prefs.Dollars += 10 * bucksBet;
 				NGUITools.SetActive(refs.blocker, true);

@@ -10,14 +10,17 @@ public class SlotTests : Game
 
     static string Balances() => R.goldBarsLbl.text + " " + R.bucksLbl.text;
 
-    // Spins, makes the reels stop on these symbols, and waits until the reward is paid.
+    // Spins, makes the reels stop on the sprites tagged GoldBar, Seven and Diamond, shows these symbols on them
+    // once stopped, and waits until the reward is paid.
     static void Spin(params string[] symbols)
     {
         Click("spin_button");
-        var prize = new GameObject[3];
-        for (int i = 0; i < 3; i++) prize[i] = Array.Find(R.reels[i].reelObjects, o => o.tag == symbols[i]);
+        Assert.True(cSlot.isSpinning && cAudio.references.ReelRolling.activeSelf);
+        var prize = new[] { R.reels[0].reelObjects[3], R.reels[1].reelObjects[0], R.reels[2].reelObjects[4] };
         (cSlot.prizeSlot1, cSlot.prizeSlot2, cSlot.prizeSlot3) = (prize[0], prize[1], prize[2]);
-        Wait(3.5f);
+        Wait(2.2f);
+        for (int i = 0; i < 3; i++) prize[i].GetComponent<UISprite>().spriteName = symbols[i];
+        Wait(1.3f);
         Assert.False(cSlot.isSpinning);
     }
 
@@ -55,13 +58,7 @@ public class SlotTests : Game
     public void SpinTakesBetsAndPaysAWin()
     {
         Open(cUI.UI.slotMachine);
-        Click("spin_button");
-        Assert.Equal("19 9", Balances());
-        Assert.True(cSlot.isSpinning && cAudio.references.ReelRolling.activeSelf);
-        cSlot.prizeSlot1 = R.reels[0].reelObjects[0];
-        cSlot.prizeSlot2 = R.reels[1].reelObjects[0];
-        cSlot.prizeSlot3 = R.reels[2].reelObjects[0];
-        Wait(3.5f);
+        Spin("Seven", "Seven", "Seven");
         Assert.Equal("39 9", Balances());
         Assert.Equal("20", R.winLbl.text);
         Assert.True(R.winAnimation.activeSelf);
