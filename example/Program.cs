@@ -43,7 +43,8 @@ public static class Program
 					return;
 				}
 				cUI.SetUI(ui);
-				Frame();
+				// Two frames, even when the screen reloads itself: the load, then the new scene's Starts.
+				PlayerLoop.Run(0.04f);
 				break;
 			case "click":
 			case "drag":
