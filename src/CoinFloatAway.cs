@@ -26,7 +26,7 @@ public class CoinFloatAway : MonoBehaviour
         go.transform.parent = transform;
 
         // rotate the coin
-        transform.rotation = new Quaternion(90, 0, 0, 0);
+        transform.rotation = Quaternion.Euler(90f, 0f, 0f);
         transform.GetChild(0).transform.rotation = Quaternion.identity;
 
         // make right or left

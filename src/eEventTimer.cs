@@ -20,7 +20,7 @@ public class eEventTimer : MonoBehaviour {
 
         bool isTimeOver = false;
 
-        if (isTimeOver && timeLeft.TotalSeconds > 0) {
+        if (!isTimeOver && timeLeft.TotalSeconds > 0) {
             // Days use the whole total, so 3 days 4 hours shows 03, and 120 days shows 120.
             daysLbl.text = string.Format("{0,2:D2}", (int)timeLeft.TotalDays);
             hoursLbl.text = string.Format("{0,2:D2}", timeLeft.Hours);

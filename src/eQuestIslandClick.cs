@@ -13,6 +13,7 @@ public class eQuestIslandClick : MonoBehaviour {
     public UISprite backgroundSprite;
     public UISprite completedSprite;
     private bool isScaleValueSet;
+    private Vector3 originalScale;
 
     /// <summary>
     /// Any drag marks the touch as a scroll so the following click does not open a card; releasing
@@ -48,6 +49,14 @@ public class eQuestIslandClick : MonoBehaviour {
                 Destroy(tweenScaleArr[count]);
             }
         }
+
+        // The island's own scale is kept from the first refresh and put back on every later one, so
+        // a pulse cut off mid-way does not leave the island enlarged for the next pulse to start from.
+        if (!isScaleValueSet) {
+            originalScale = gameObject.transform.localScale;
+            isScaleValueSet = true;
+        }
+        gameObject.transform.localScale = originalScale;
 
         UIButtonScale btnScale = gameObject.GetComponent<UIButtonScale>();
         if (btnScale != null) {
@@ -168,7 +177,9 @@ public class eQuestIslandClick : MonoBehaviour {
             }
         }
 
-        // Grows by 0.05, then playBackScale shrinks by 0.05, leaving the scale where it started.
+        // Grows by 0.05 from the island's own scale, then playBackScale shrinks by 0.05 back to it,
+        // even when a click cuts off the last click's tweens.
+        target.transform.localScale = originalScale;
         TweenScale scale1 = target.AddComponent<TweenScale>() as TweenScale;
         scale1.duration = 0.1f;
         scale1.from = target.transform.localScale;

@@ -42,6 +42,11 @@ public class QuestTests : Game
         Assert.Equal("c1 c2 b3 l", string.Join(" ", Look(1), Look(2), Look(3), Look(4)));
         Assert.NotNull(Island(3).GetComponent<TweenScale>());
         Assert.Null(Island(2).GetComponent<TweenScale>());
+        // A refresh mid-pulse pulses again from the island's own scale, not the enlarged one.
+        Wait(0.2f);
+        Island(3).RefreshQuestState();
+        Wait(0.9f);
+        Assert.Equal(1f, Island(3).transform.localScale.x, 3);
     }
 
     [Fact]
@@ -64,7 +69,11 @@ public class QuestTests : Game
     {
         Open(cUI.UI.quest);
         Click("island_2");
+        Frames(2);
+        Click("island_2");
         Assert.False(On("QuestCard(Clone)"));
+        Wait(0.3f);
+        Assert.Equal(1f, Island(2).transform.localScale.x, 3);
         Go("island_1").SendMessage("OnDrag", new Vector2(0, 10));
         Click("island_1");
         Assert.False(On("QuestCard(Clone)"));
