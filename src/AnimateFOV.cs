@@ -23,8 +23,7 @@ public class AnimateFOV : MonoBehaviour
 
     public void ZoomIn()
     {
-        var calculatedValue = 0f;
-        calculatedValue = -1f*speed*Time.deltaTime;
+        var calculatedValue = -1f*speed*Time.deltaTime;
         // Clamp so a large frame step never overshoots below targetFOV.
         if (cam.fov + calculatedValue < targetFOV)
         {
@@ -36,8 +35,7 @@ public class AnimateFOV : MonoBehaviour
 
     public void ZoomOut()
     {
-        var calculatedValue = 0f;
-        calculatedValue = speed*Time.deltaTime;
+        var calculatedValue = speed*Time.deltaTime;
         // Clamp at the starting FOV so zooming out never widens past it.
         if (cam.fov + calculatedValue > defaultFOV)
         {

@@ -17,11 +17,8 @@ public class CoinFloatAway : MonoBehaviour
         GetComponent<Rigidbody>().isKinematic = true;
         GetComponent<MeshCollider>().enabled = false;
 
-        var qua = Quaternion.Euler(0f, 0f, 0f);
-        var pos = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-
         // create pfx prize collect
-        var go = (GameObject) Instantiate(cSpawner.coinRefData.pfx_prizeCollect, pos, qua);
+        var go = (GameObject) Instantiate(cSpawner.coinRefData.pfx_prizeCollect, transform.position, Quaternion.identity);
         // Parenting the effect makes it follow the coin and be destroyed with it.
         go.transform.parent = transform;
 

@@ -1,7 +1,6 @@
 using System;
 using P31RestKit;
 using UnityEngine;
-using Object = System.Object;
 using DebugUtility;
 
 
@@ -251,7 +250,7 @@ public static  class cShop {
 			
 			int coin_price = (int)(50 * Mathf.Ceil(price));
 
-			float extraCoin = (float)(refs.coinsTabs[i].Qunatity - coin_price)/(float)coin_price * 100f;
+			float extraCoin = (float)(refs.coinsTabs[i].Qunatity - coin_price)/coin_price * 100f;
 
 			refs.coinsTabs[i].percentageExtraLabel.text = ((int)extraCoin).ToString() + "% Extra";
 		
@@ -272,7 +271,7 @@ public static  class cShop {
 			refs.bucksTabs[i].priceLbl.text = "$" + price.ToString("F2");	
 			
 			int coin_price = (int)(5 * Mathf.Ceil(price));
-			float extraCoin = (float)(refs.bucksTabs[i].Qunatity - coin_price)/(float)coin_price * 100f;
+			float extraCoin = (float)(refs.bucksTabs[i].Qunatity - coin_price)/coin_price * 100f;
 			
 			refs.bucksTabs[i].percentageExtraLabel.text = ((int)extraCoin).ToString() + "% Extra";
 			
@@ -293,7 +292,7 @@ public static  class cShop {
 			refs.TokensTabs[i].priceLbl.text = "$" + price.ToString("F2");	
 			
 			int coin_price = (int)(3 * Mathf.Ceil(price));
-			float extraCoin = (float)(refs.TokensTabs[i].Qunatity - coin_price)/(float)coin_price * 100f;
+			float extraCoin = (float)(refs.TokensTabs[i].Qunatity - coin_price)/coin_price * 100f;
 			
 			refs.TokensTabs[i].percentageExtraLabel.text = ((int)extraCoin).ToString() + "% Extra";
 			
@@ -315,7 +314,7 @@ public static  class cShop {
 			refs.potionsTabs[i].priceLbl.text = "$" + price.ToString("F2");					
 			
 			int coin_price = (int)(1 * Mathf.Ceil(price));
-			float extraCoin = (float)(refs.potionsTabs[i].Qunatity - coin_price)/(float)coin_price * 100f;
+			float extraCoin = (float)(refs.potionsTabs[i].Qunatity - coin_price)/coin_price * 100f;
 			
 			refs.potionsTabs[i].percentageExtraLabel.text = ((int)extraCoin).ToString() + "% Extra";
 			
@@ -338,7 +337,7 @@ public static  class cShop {
 			
 
 			int coin_price = (int)(30 * Mathf.Ceil(price));
-			float extraCoin = (float)(refs.goldBarsTabs[i].Qunatity - coin_price)/(float)coin_price * 100f;
+			float extraCoin = (float)(refs.goldBarsTabs[i].Qunatity - coin_price)/coin_price * 100f;
 
 			refs.goldBarsTabs[i].percentageExtraLabel.text = ((int)extraCoin).ToString() + "% Extra";
 			
@@ -437,7 +436,6 @@ public static  class cShop {
 	{		
 		currentItemPrice = price;
 		cAnalyticsInterface.BankIAPTry (pid);
-		currentItemPrice = price;
 		
 		currentPid = pid;
 
@@ -482,9 +480,7 @@ public static  class cShop {
 			if(result == null)
 			{
 				
-				string message = string.Empty;
-				if(result == null)
-					message = "MSShopTranResult object is null";
+				string message = "MSShopTranResult object is null";
 				
 				Singleton<cServerController>.Instance.SendBadData(gConstants.ErrorCodes.InAppNullExceptionError, message);
 				return;

@@ -15,8 +15,7 @@ public class eEventTimer : MonoBehaviour {
     /// labels and stops the repeat.
     /// </summary>
     private void UpdateCounters() {
-        System.TimeSpan timeLeft;
-        timeLeft = new System.TimeSpan();
+        System.TimeSpan timeLeft = new System.TimeSpan();
 
         bool isTimeOver = false;
 

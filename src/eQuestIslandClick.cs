@@ -38,8 +38,6 @@ public class eQuestIslandClick : MonoBehaviour {
     /// </summary>
     public void RefreshQuestState() {
         mQuestCard questCard = gEconomy.questCardsList[QuestID];
-        bool zero = false;
-        bool flag = false;
 
         // Old tweens are removed first so repeated refreshes never stack several scale tweens on
         // one island.
@@ -66,8 +64,6 @@ public class eQuestIslandClick : MonoBehaviour {
             QuestLocked.gameObject.SetActive(false);
             QuestNumber.gameObject.SetActive(true);
             QuestNumber.text = QuestID.ToString();
-            zero = true;
-            flag = true;
             // Islands 11, 21, 31 and so on keep their background even when done, instead of the
             // completed sprite.
             if ((QuestID % 10) == 1 && QuestID > 10) {
@@ -83,12 +79,10 @@ public class eQuestIslandClick : MonoBehaviour {
             backgroundSprite.gameObject.SetActive(true);
             QuestNumber.gameObject.SetActive(true);
             QuestNumber.text = QuestID.ToString();
-            zero = true;
-            flag = false;
 
             // Only the current island pulses, growing by 0.05 on x and y and back every 0.45
             // seconds, e.g. scale 1 pingpongs to 1.05.
-            TweenScale scale1 = gameObject.AddComponent<TweenScale>() as TweenScale;
+            TweenScale scale1 = gameObject.AddComponent<TweenScale>();
             scale1.from = gameObject.transform.localScale;
             scale1.to = new Vector3(gameObject.transform.localScale.x + 0.05f, gameObject.transform.localScale.y + 0.05f, 1);
             scale1.duration = 0.45f;
@@ -103,7 +97,6 @@ public class eQuestIslandClick : MonoBehaviour {
             QuestLocked.gameObject.SetActive(true);
             QuestNumber.gameObject.SetActive(false);
             QuestNumber.text = QuestID.ToString();
-            flag = false;
         }
 
         // Islands 11, 21, 31 and so on hide both number and lock in every state; island 1 is
@@ -126,8 +119,7 @@ public class eQuestIslandClick : MonoBehaviour {
         GameObject target = cQuest.refs.questIslands[cQuest.refs.questIslands.Length - 1].gameObject;
 
         if (gameObject != null) {
-            TweenScale scale;
-            scale = target.GetComponent<TweenScale>() as TweenScale;
+            TweenScale scale = target.GetComponent<TweenScale>();
             if (scale != null) {
                 Destroy(scale);
             }
@@ -180,7 +172,7 @@ public class eQuestIslandClick : MonoBehaviour {
         // Grows by 0.05 from the island's own scale, then playBackScale shrinks by 0.05 back to it,
         // even when a click cuts off the last click's tweens.
         target.transform.localScale = originalScale;
-        TweenScale scale1 = target.AddComponent<TweenScale>() as TweenScale;
+        TweenScale scale1 = target.AddComponent<TweenScale>();
         scale1.duration = 0.1f;
         scale1.from = target.transform.localScale;
         scale1.to = new Vector3(target.transform.localScale.x + 0.05f, target.transform.localScale.y + 0.05f, 1);
@@ -198,7 +190,7 @@ public class eQuestIslandClick : MonoBehaviour {
             }
         }
 
-        TweenScale scale2 = target.gameObject.AddComponent<TweenScale>() as TweenScale;
+        TweenScale scale2 = target.gameObject.AddComponent<TweenScale>();
         scale2.duration = 0.1f;
         scale2.from = target.transform.localScale;
         scale2.to = new Vector3(target.transform.localScale.x - 0.05f, target.transform.localScale.y - 0.05f, 1);

@@ -198,7 +198,6 @@ public class eRotateReel : MonoBehaviour
 		}
 		
 		int currentValue = value;
-		int reamindingCount = 0;
 		
 		for(int v = 0; v < 3; v++)
 		{

@@ -16,9 +16,6 @@ public class pShopTabRef : MonoBehaviour {
     public bool isSaleEnabled = false;
     public GameObject saleBanner;
 
-    public pShopTabRef() {
-    }
-
     /// <summary>
     /// Does nothing when cutPrice is unassigned, so cells without a cut-price widget never have
     /// their label rewritten.
