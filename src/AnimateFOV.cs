@@ -23,26 +23,26 @@ public class AnimateFOV : MonoBehaviour
 
     public void ZoomIn()
     {
-        var calculatedValue = -1f*speed*Time.deltaTime;
+        var fovStep = -1f*speed*Time.deltaTime;
         // Clamp so a large frame step never overshoots below targetFOV.
-        if (cam.fov + calculatedValue < targetFOV)
+        if (cam.fov + fovStep < targetFOV)
         {
             cam.fov = targetFOV;
             return;
         }
-        cam.fov += calculatedValue;
+        cam.fov += fovStep;
     }
 
     public void ZoomOut()
     {
-        var calculatedValue = speed*Time.deltaTime;
+        var fovStep = speed*Time.deltaTime;
         // Clamp at the starting FOV so zooming out never widens past it.
-        if (cam.fov + calculatedValue > defaultFOV)
+        if (cam.fov + fovStep > defaultFOV)
         {
             cam.fov = defaultFOV;
             return;
         }
-        cam.fov += calculatedValue;
+        cam.fov += fovStep;
     }
 
     public void Reset()

@@ -218,10 +218,10 @@ public static  class cShop {
 		int index = (int)shopCameraSnap;
 		if (index < 0 || index >= refs.tabTitles.Length) return;
 
-		Vector3 somePos = refs.dragComp.gameObject.transform.position;
+		Vector3 dragPos = refs.dragComp.gameObject.transform.position;
 		float extraOffset = -0.6f;
 		float calcY = refs.tabTitles[index].transform.position.y + extraOffset;
-		Vector3 newPos = new Vector3(somePos.x, calcY, somePos.z);
+		Vector3 newPos = new Vector3(dragPos.x, calcY, dragPos.z);
 
 		SpringPosition sp = SpringPosition.Begin(refs.dragComp.gameObject, newPos, 2.0f);
 		sp.ignoreTimeScale = true;

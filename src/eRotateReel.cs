@@ -32,15 +32,15 @@ public class eRotateReel : MonoBehaviour
 	
 	public GameObject[] reelObjects;
 	
-	int gameObjectTag;
+	int reelIndex;
 	string[] myReel;
 	
 	void Start()
 	{
 		// The last character of the tag, e.g. "Reel2", gives a zero-based reel index (1); the tag
 		// must end in a digit from 1 to 3.
-		gameObjectTag = int.Parse(gameObject.tag.Substring(gameObject.tag.Length-1));
-		gameObjectTag--;
+		reelIndex = int.Parse(gameObject.tag.Substring(gameObject.tag.Length-1));
+		reelIndex--;
 	}
 	
 	string[] GetReel(int value)
@@ -56,7 +56,7 @@ public class eRotateReel : MonoBehaviour
 		
 		for(int value = 0; value < reelObjects.Length; value++)
 		{
-			reelObjects[value].GetComponent<UISprite>().spriteName = cSlot.reelsList[gameObjectTag][rand+value];
+			reelObjects[value].GetComponent<UISprite>().spriteName = cSlot.reelsList[reelIndex][rand+value];
 			reelObjects[value].GetComponent<UISprite>().MakePixelPerfect();
 			lastSpriteIndex = rand+value;
 		}
@@ -139,13 +139,13 @@ public class eRotateReel : MonoBehaviour
 		{
 			lastSpriteIndex = 0;
 			
-			sp.spriteName = cSlot.reelsList[gameObjectTag][0];
+			sp.spriteName = cSlot.reelsList[reelIndex][0];
 		}
 		else
 		{
 			lastSpriteIndex ++;
 			
-			sp.spriteName = cSlot.reelsList[gameObjectTag][lastSpriteIndex];
+			sp.spriteName = cSlot.reelsList[reelIndex][lastSpriteIndex];
 		}
 		
 		sp.MakePixelPerfect();

@@ -104,35 +104,35 @@ public class pQuestReferences : MonoBehaviour {
 	/// and forth without end.
 	/// </summary>
 	private void SendEagleToTopRight(UITweener pSender) {
-		TweenPosition taw = EagleObject.GetComponent<TweenPosition>();
-		if(taw != null) {
+		TweenPosition tween = EagleObject.GetComponent<TweenPosition>();
+		if(tween != null) {
 			// A negative x scale mirrors the sprite so the bird faces the way it flies.
 			EagleObject.transform.localScale = new Vector3(-75, 75, 1);
-			taw.Reset();
-			taw.from = new Vector3(leftX, bottomY, 0.0f);
-			taw.to = new Vector3(rightX, topY, 0.0f);
-			taw.duration = duration;
-			taw.style = UITweener.Style.Once;
+			tween.Reset();
+			tween.from = new Vector3(leftX, bottomY, 0.0f);
+			tween.to = new Vector3(rightX, topY, 0.0f);
+			tween.duration = duration;
+			tween.style = UITweener.Style.Once;
 			// Removing before adding keeps exactly one handler of each kind, so flights never
 			// double up on the next end.
-			taw.onFinished -= SendEagleToTopLeft;
-			taw.onFinished += SendEagleToTopLeft;
-			taw.Play(true);
+			tween.onFinished -= SendEagleToTopLeft;
+			tween.onFinished += SendEagleToTopLeft;
+			tween.Play(true);
 		}
 	}
 	
 	private void SendEagleToTopLeft(UITweener pSender) {
-		TweenPosition taw = EagleObject.GetComponent<TweenPosition>();
-		if(taw != null) {
+		TweenPosition tween = EagleObject.GetComponent<TweenPosition>();
+		if(tween != null) {
 			EagleObject.transform.localScale = new Vector3(75, 75, 1);
-			taw.Reset();
-			taw.from = new Vector3(rightX, bottomY, 0.0f);
-			taw.to = new Vector3(leftX, topY, 0.0f);
-			taw.duration = duration;
-			taw.style = UITweener.Style.Once;
-			taw.onFinished -= SendEagleToTopRight;
-			taw.onFinished += SendEagleToTopRight;
-			taw.Play(true);
+			tween.Reset();
+			tween.from = new Vector3(rightX, bottomY, 0.0f);
+			tween.to = new Vector3(leftX, topY, 0.0f);
+			tween.duration = duration;
+			tween.style = UITweener.Style.Once;
+			tween.onFinished -= SendEagleToTopRight;
+			tween.onFinished += SendEagleToTopRight;
+			tween.Play(true);
 		}
 	}
 	
